@@ -32,11 +32,11 @@ public class canoSpwScript : MonoBehaviour
     }
     void spwPoint()
     {
-        float topp_margem = transform.position.y - margemcano;
-        float botom_margem = transform.position.y + margemcano;
+        float bottom_margem = transform.position.y - margemcano;
+        float top_margem = transform.position.y + margemcano;
 
         // Height is uniform within margemcano either side of the spawner; with 8 and spawner y =
         // 0, y lies in [-8, 8].
-        Instantiate(cano, new Vector3(transform.position.x, Random.Range(topp_margem, botom_margem), 0), transform.rotation);
+        Instantiate(cano, new Vector3(transform.position.x, Random.Range(bottom_margem, top_margem), 0), transform.rotation);
     }
 }
